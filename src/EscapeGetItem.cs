@@ -30,7 +30,7 @@ public class EscapeGetItem : MonoBehaviour {
 		if(!isGet)
 		{
 			//SE
-			GameObject obj = Instantiate(Resources.Load(rSeName)) as GameObject;
+			Instantiate(Resources.Load(rSeName));
 
 			manager.GetItemInGame(itemButtonNum); //取ったアイテムを知らせる
 			isGet = true;

@@ -29,7 +29,7 @@ public class EscapeItemUse : MonoBehaviour {
 			if(itemNum == manager.GetButtonNow())
 			{
 				//SE
-				GameObject obj = Instantiate(Resources.Load(rSeName)) as GameObject;
+				Instantiate(Resources.Load(rSeName));
 
 				// The target receives its message before the item is reported as used.
 				targetObj.SendMessage(targetMessage); //メッセージを送る
